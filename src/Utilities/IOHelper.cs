@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using Jalnetia.Utilities;
+using System.Xml.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace Jalnetia.Utilities
+{
+    /// <summary>
+    /// Dosya I/O işlemlerini kolaylaştırır.
+    /// </summary>
+    public static class IOHelper
+    {
+        public static void SerializeToFile(string fileName, object settings)
+        {
+            try
+            {
+                Stream xmlWriter = File.Open(fileName, FileMode.Create);
+                BinaryFormatter ser = new BinaryFormatter();
+                ser.Serialize(xmlWriter, settings);
+                xmlWriter.Close();
+            }
+            catch (Exception ex)
+            {
+                DateTime time = DateTime.Now;
+                Console.WriteLine(time);
+                Console.WriteLine(ex.ToString());
+            }
+        }
+
+        public static object DeSerializeFromFile(string fileName)
+        {
+            if (!File.Exists(fileName))
+                return null;
+
+            object ser1;
+
+            try
+            {
+                Stream xmlReader = File.Open(fileName, FileMode.Open);
+                BinaryFormatter ser = new BinaryFormatter();
+                ser1 = ser.Deserialize(xmlReader);
+                xmlReader.Close();
+            }
+            catch (Exception ex)
+            {
+                DateTime time = DateTime.Now;
+                Console.WriteLine(time);
+                Console.WriteLine(ex.ToString());
+                return null;
+            }
+
+            return ser1;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Diagnostics;
+
+namespace Jalnetia.Utilities
+{
+    public static class WebWork
+    {
+        public static void OpenWebPage(string address)
+        {
+            Process p = new Process();
+            p.StartInfo.FileName = address;
+            p.Start();
+        }
+    }
+}
