@@ -689,7 +689,7 @@ namespace Jalnetia.DeviceInterface
         {
             // Setup for configuration registers takes its scale and limits from the device-wide
             // DeviceIO settings.
-            if (((reg.Address >= 5) && (reg.Address <= 9)) || ((reg.Address >= 20) && (reg.Address <= 59)))
+            if (((reg.Address >= 5) && (reg.Address <= 9)) || ((reg.Address >= 20) && (reg.Address <= 39)))
             {
                 control.DecimalPlaces = deviceIO.GetDecimalPoint;
                 control.MulCoefficient = deviceIO.GetMulCoefficient;

@@ -21,6 +21,8 @@ using System.IO.Ports;
 
 namespace Jalnetia.DeviceInterface
 {
+    using Settings = Jalnetia.Properties.Settings;
+
     /// <summary>
     /// Singleton that owns the serial port and the Modbus RTU master. All bus traffic runs on one
     /// background thread, driven by the state machine in runComm.
@@ -142,9 +144,29 @@ namespace Jalnetia.DeviceInterface
         }
 
 
+        /// <summary>
+        /// Hands the devices found on the line over as registered logger devices. An unknown
+        /// device opens a registration dialog; only if the user confirms is it added and the
+        /// registered list saved.
+        /// </summary>
         public List<LoggerDevice> GetAvailableLoggerDevices(RegisteredDevices registeredDevices)
         {
             List<LoggerDevice> loggerDeviceList = new List<LoggerDevice>();
+
+            foreach (Device dev in deviceList)
+            {
+                string serialNo = dev.DeviceStructure.CihazSeriNo.ToString();
+                if (!registeredDevices.Exists(serialNo, (int)dev.DeviceStructure.CihazIndex))
+                {
+                    NewDeviceDefinition frm = new NewDeviceDefinition(dev.DeviceStructure, registeredDevices, dev);
+                    if (frm.ShowDialog() != DialogResult.OK)
+                        continue;
+                    IOHelper.SerializeToFile(PathInformation.RegisteredDevicesTablePath, registeredDevices);
+                }
+                LoggerDevice loggerDevice = registeredDevices.GetLoggerDevice(serialNo, (byte)dev.DeviceStructure.CihazIndex);
+                loggerDevice.Device = dev;
+                loggerDeviceList.Add(loggerDevice);
+            }
 
             return loggerDeviceList;
         }

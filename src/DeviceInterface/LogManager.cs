@@ -324,6 +324,12 @@ namespace Jalnetia.DeviceInterface
                     }
                 }
 
+                // The counter moves forward to the current second before the write, so the file
+                // record and the in-memory table share one slot, and the next tick measures its
+                // time from this second.
+                counter = GeneralNameManager.DailyCounterFromTime(now);
+                parentForm.Counter = counter;
+
                 // Each second has a fixed slot: byte offset counter * 12. For example, 01:00:00
                 // (counter 3600) starts at byte 43200. The zero-filled file keeps every slot
                 // inside the file.
@@ -346,11 +352,6 @@ namespace Jalnetia.DeviceInterface
                 {
                     activeLogWriter.Close();
                 }
-                // The counter moves forward to the current second only after the write, so the
-                // next tick measures its time from this second.
-                counter = GeneralNameManager.DailyCounterFromTime(now);
-                parentForm.Counter = counter;
-
                 lastLoggedData = new LoggingData(now.ToShortDateString(), counter, ch1, ch2, ch3, ch4, ch5, statusValue, activeLoggerDevice);
                 // The in-memory table is updated at the same index the file record was written to.
                 arrayList[counter] = lastLoggedData;
@@ -588,8 +589,7 @@ namespace Jalnetia.DeviceInterface
                         else
                         {
                             // Fast path: only channel registers 10-14 are read, and values[0..4]
-                            // map to those addresses. The sensor check below uses those same
-                            // indexes.
+                            // map to those addresses.
                             values = InterlockedCommRS485.getInstance().ReadMultipleHoldingRegisters(activeLoggerDevice.Device.Address, 10, 5);
                             ((Register)activeLoggerDevice.Device.RegisterAddressTable[10]).Value = (short)values[0];
                             ((Register)activeLoggerDevice.Device.RegisterAddressTable[11]).Value = (short)values[1];
@@ -676,13 +676,13 @@ namespace Jalnetia.DeviceInterface
             bool retVal;
             if (((Register)aTable[35 + inputNum]).Value == 0)
             {
-                // degerler[inputNum] is the channel value only when values begins at register 10.
-                // After a full read it begins at register 0.
-                retVal = ((Register)aTable[50 + inputNum]).Value == degerler[inputNum];
+                // The channel value is taken from register 10+n, which both reads have updated:
+                // values begins at register 0 after a full read and at register 10 otherwise.
+                retVal = ((Register)aTable[50 + inputNum]).Value == ((Register)aTable[10 + inputNum]).Value;
             }
             else
             {
-                retVal = ((Register)aTable[55 + inputNum]).Value == degerler[inputNum];
+                retVal = ((Register)aTable[55 + inputNum]).Value == ((Register)aTable[10 + inputNum]).Value;
             }
             return retVal;
         }

@@ -56,7 +56,7 @@ namespace Jalnetia.DeviceInterface
             // A missing file yields a full day of all-zero records for that date.
             if (!File.Exists(activeLoggingFile))
             {
-                for (short i = 0; i < ConstantValues.RSecondsInDay; i++)
+                for (int i = 0; i < ConstantValues.RSecondsInDay; i++)
                 {
                     short totalActiveHours = 0;
                     short totalHalogenHours = 0;

@@ -37,8 +37,7 @@ namespace Jalnetia.DeviceManagement
 
         #region <Filling Supported Devices Data>
         /// <summary>
-        /// Any failure stops loading at that file, so models listed after a bad file are never
-        /// registered.
+        /// A file that can't be read or registered is skipped, and loading goes on with the next.
         /// </summary>
         private void detectSupportedDevicesFromBinaryFile()
         {
@@ -51,10 +50,10 @@ namespace Jalnetia.DeviceManagement
                     try
                     {
                         // A file that deserializes to null still reaches AddSupportedDevice, whose
-                        // device.Code access then throws and ends the whole load.
+                        // device.Code access then throws and skips that file.
                         Device device = (Device)IOHelper.DeSerializeFromFile(deviceFileName);
-                        // Hashtable.Add throws on a duplicate key, so two files with the same
-                        // device code end loading there.
+                        // Hashtable.Add throws on a duplicate key, so of two files with the same
+                        // device code the later one is skipped.
                         AddSupportedDevice(deviceFileName, device);
 
                         if (device != null)
@@ -65,7 +64,7 @@ namespace Jalnetia.DeviceManagement
                     {
                         Console.WriteLine(DateTime.Now);
                         Console.WriteLine(exp2.ToString());
-                        return;
+                        continue;
                     }
 
                 }

@@ -180,7 +180,7 @@ namespace Jalnetia.DeviceManagement
 
                     // Unknown serials open a registration dialog; only if the user confirms is the
                     // device added and the registered list saved.
-                    if (!(registeredDevices.Exists(lgrStructure.CihazSeriNo.ToString(), 1)))
+                    if (!(registeredDevices.Exists(lgrStructure.CihazSeriNo.ToString(), (int)lgrStructure.CihazIndex)))
                     {
                         NewDeviceDefinition frm = new NewDeviceDefinition(lgrStructure, registeredDevices, p);
 

@@ -90,7 +90,7 @@ namespace EvtaDex.DeviceInterface
 
         public DevLib.Device findDevices()
         {
-            int total = _comPorts.Length * _baudRates.Length * _addresses.Length;
+            int total = _comPorts.Length * _baudRates.Length * _parities.Length * _addresses.Length;
 
             _owner.startProgressBar(total);
 
