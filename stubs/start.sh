@@ -18,4 +18,5 @@ mono stubs/DeviceSimulator/bin/Debug/net48/DeviceSimulator.exe /dev/ttyUSB1 1:25
 simulator=$!
 trap 'kill $simulator $line 2>/dev/null' EXIT
 cd src/bin/Debug/net48
-mono Jalnetia.exe
+# Only loopback in the program's network namespace: its Server then listens on 127.0.0.1.
+unshare -n sh -c 'ip link set lo up && exec mono Jalnetia.exe'

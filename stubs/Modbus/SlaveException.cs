@@ -9,12 +9,6 @@ namespace Modbus
         public SlaveException(byte functionCode, byte slaveExceptionCode)
             : base("Modbus slave exception " + slaveExceptionCode + " for function code " + (functionCode & 0x7F) + ".")
         {
-            FunctionCode = functionCode;
-            SlaveExceptionCode = slaveExceptionCode;
         }
-
-        public byte FunctionCode { get; private set; }
-
-        public byte SlaveExceptionCode { get; private set; }
     }
 }

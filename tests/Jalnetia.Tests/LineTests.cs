@@ -9,7 +9,6 @@ using CommLib;
 using DevLib;
 using Jalnetia.DeviceInterface;
 using Jalnetia.DeviceManagement;
-using Jalnetia.Networking;
 using Jalnetia.Utilities;
 using RptLib;
 using Xunit;
@@ -221,7 +220,7 @@ namespace Jalnetia.Tests
             Assert.EndsWith(" °C", lines[0]);
             using (TcpClient client = new TcpClient())
             {
-                client.Connect(NetUtilities.FindIPAddress(true), 1234);
+                client.Connect(System.Net.IPAddress.Loopback, 1234);
                 BinaryWriter writer = new BinaryWriter(client.GetStream());
                 BinaryReader reader = new BinaryReader(client.GetStream());
                 writer.Write("Action");

@@ -114,10 +114,12 @@ namespace Jalnetia.Tests
         private readonly Process line;
         private readonly Process simulator;
 
+        private readonly string devicePort;
+
         public SimulatedLine(int programSide, string devices)
         {
             ProgramPort = "/dev/ttyUSB" + programSide;
-            string devicePort = "/dev/ttyUSB" + (programSide + 1);
+            devicePort = "/dev/ttyUSB" + (programSide + 1);
             line = Process.Start(new ProcessStartInfo("sh", Path.Combine(TestSupport.RepositoryPath, "stubs/serial-line/serial-line.sh") + " " + programSide + " " + (programSide + 1)) { UseShellExecute = false });
             Assert.True(TestSupport.WaitFor(() => File.Exists(devicePort) && File.Exists(ProgramPort), 10), "serial line");
             simulator = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSimulator.exe") + " " + devicePort + " " + devices) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -133,6 +135,8 @@ namespace Jalnetia.Tests
             line.Kill();
             simulator.WaitForExit();
             line.WaitForExit();
+            File.Delete(ProgramPort);
+            File.Delete(devicePort);
         }
     }
 }
