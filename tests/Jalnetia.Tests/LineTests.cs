@@ -59,7 +59,8 @@ namespace Jalnetia.Tests
             Assert.True(TestSupport.WaitFor(() => (settingsForm = Application.OpenForms.OfType<CommSettingsForm>().FirstOrDefault()) != null && settingsForm.IsHandleCreated), "settings dialog");
             settingsForm.Invoke(new MethodInvoker(() => settingsForm.buttonSearch.PerformClick()));
             Assert.True(TestSupport.WaitFor(() => (int)settingsForm.Invoke(new Func<int>(() => settingsForm.listViewDevices.Items.Count)) == 2), "search");
-            Thread.Sleep(1000);
+            // The search goes on through addresses 3-5, each a time-out, before it lets the port go.
+            Thread.Sleep(4000);
             FoundDevices = (string[])settingsForm.Invoke(new Func<string[]>(() => settingsForm.listViewDevices.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.Tag).ToArray()));
             settingsForm.Invoke(new MethodInvoker(() => settingsForm.buttonConnect.PerformClick()));
             Assert.True(TestSupport.WaitFor(() => OnUi(() => Main.MdiChildren.Length) == 2, 60), "device windows");
