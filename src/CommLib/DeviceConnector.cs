@@ -15,7 +15,6 @@ namespace CommLib
         public static int GetDeviceIdentity(string port, uint baudRate, SerialCommunicationBase.Parity parity, byte address, string deviceSerialNumber)
         {
             SerialConnectionSettings settings = new SerialConnectionSettings(port, baudRate, parity);
-            settings.DeviceSerialNumber = deviceSerialNumber;
             try
             {
                 SerialPort serialPort = settings.GetSerialPort();

@@ -73,7 +73,7 @@ namespace Jalnetia.DeviceInterface
                     LoggerDevice device = logManager.GetActiveLoggerDevice();
                     for (int i = 0; i < device.ChannelList.Count; i++)
                     {
-                        lines.Add(device.ChannelList[i].ChannelNumber + " " + data.GetValue(i).ToString("F" + device.ChannelList[i].DecimalPoint) + " " + device.ChannelList[i].Unit);
+                        lines.Add(device.ChannelList[i].ChannelNumber + " " + SingleDeviceForm.FormatValue(data, i) + " " + device.ChannelList[i].Unit);
                     }
                 }
             }

@@ -300,7 +300,7 @@ namespace Jalnetia.DeviceInterface
             }
         }
 
-        private static string FormatValue(LoggingData data, int channel)
+        internal static string FormatValue(LoggingData data, int channel)
         {
             int decimalPoint = data.Device == null ? 0 : data.Device.ChannelList[channel].DecimalPoint;
             return data.GetValue(channel).ToString("F" + decimalPoint);
