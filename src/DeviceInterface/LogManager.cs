@@ -952,13 +952,14 @@ namespace Jalnetia.DeviceInterface
         }
 
         /// <summary>
-        /// Devices are matched by serial number, not by object reference.
+        /// Devices are matched by serial number and index, not by object reference.
         /// </summary>
         public static bool IsDeviceActive(LoggerDevice device, List<LogManager> logManagerList)
         {
             foreach (LogManager lManager in logManagerList)
             {
-                if (lManager.ActiveLoggerDevice.DeviceStructure.CihazSeriNo == device.DeviceStructure.CihazSeriNo)
+                if (lManager.ActiveLoggerDevice.DeviceStructure.CihazSeriNo == device.DeviceStructure.CihazSeriNo
+                    && lManager.ActiveLoggerDevice.DeviceStructure.CihazIndex == device.DeviceStructure.CihazIndex)
                 {
                     return true;
                 }

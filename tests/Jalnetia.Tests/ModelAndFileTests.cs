@@ -127,6 +127,18 @@ namespace Jalnetia.Tests
         }
 
         [Fact]
+        public void OnlyTheLoggedOneOfTwoLineDevicesWithSerialZeroIsActive()
+        {
+            DeviceFactory factory = new DeviceFactory();
+            LoggerDevice first = NewLoggerDevice(factory.GetCreatedDevice(25), 1, "001");
+            LoggerDevice second = NewLoggerDevice(factory.GetCreatedDevice(24), 2, "002");
+            List<LogManager> logged = new List<LogManager> { new LogManager(first, null) };
+
+            Assert.True(LogManager.IsDeviceActive(first, logged));
+            Assert.False(LogManager.IsDeviceActive(second, logged));
+        }
+
+        [Fact]
         public void ConfigurationLogIdChangeRewritesLayoutsUnlessAnActiveDeviceHoldsIt()
         {
             DeviceFactory factory = new DeviceFactory();
