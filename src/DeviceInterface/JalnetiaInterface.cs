@@ -84,7 +84,7 @@ namespace Jalnetia.DeviceInterface
         {
             if (!IsHandleCreated || IsDisposed)
                 return;
-            string text = "(" + device.DefinitionNumber + ") " + device.DeviceName + ": " + (alive ? "İletişim var" : "İletişim hatası " + message);
+            string text = DeviceText(device) + ": " + (alive ? "İletişim var" : "İletişim hatası " + message);
             BeginInvoke(new MethodInvoker(() => statusLabel.Text = text));
         }
 
