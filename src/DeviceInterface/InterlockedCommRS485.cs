@@ -155,17 +155,9 @@ namespace Jalnetia.DeviceInterface
 
             foreach (Device dev in deviceList)
             {
-                string serialNo = dev.DeviceStructure.CihazSeriNo.ToString();
-                if (!registeredDevices.Exists(serialNo, (int)dev.DeviceStructure.CihazIndex))
-                {
-                    NewDeviceDefinition frm = new NewDeviceDefinition(dev.DeviceStructure, registeredDevices, dev);
-                    if (frm.ShowDialog() != DialogResult.OK)
-                        continue;
-                    IOHelper.SerializeToFile(PathInformation.RegisteredDevicesTablePath, registeredDevices);
-                }
-                LoggerDevice loggerDevice = registeredDevices.GetLoggerDevice(serialNo, (byte)dev.DeviceStructure.CihazIndex);
-                loggerDevice.Device = dev;
-                loggerDeviceList.Add(loggerDevice);
+                LoggerDevice loggerDevice = UsbConnector.GetRegisteredLoggerDevice(dev, registeredDevices);
+                if (loggerDevice != null)
+                    loggerDeviceList.Add(loggerDevice);
             }
 
             return loggerDeviceList;

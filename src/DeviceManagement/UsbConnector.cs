@@ -178,31 +178,9 @@ namespace Jalnetia.DeviceManagement
 
                     p.DeviceStructure = lgrStructure;
 
-                    // Unknown serials open a registration dialog; only if the user confirms is the
-                    // device added and the registered list saved.
-                    if (!(registeredDevices.Exists(lgrStructure.CihazSeriNo.ToString(), (int)lgrStructure.CihazIndex)))
-                    {
-                        NewDeviceDefinition frm = new NewDeviceDefinition(lgrStructure, registeredDevices, p);
-
-                        if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                        {
-                            LoggerDevice dev = registeredDevices.GetLoggerDevice(lgrStructure.CihazSeriNo.ToString(), (byte)lgrStructure.CihazIndex);
-                            dev.Device = p;
-                            devices.Add(dev);
-                            IOHelper.SerializeToFile(PathInformation.RegisteredDevicesTablePath, registeredDevices);
-
-                        }
-                        else
-                            continue;
-                    }
-                    else
-                    {
-                        string devStr = lgrStructure.CihazSeriNo.ToString();
-                        byte devStrIndex = (byte)lgrStructure.CihazIndex;
-                        LoggerDevice dev = registeredDevices.GetLoggerDevice(devStr, devStrIndex);
-                        dev.Device = p;
-                        devices.Add(dev);
-                    }
+                    LoggerDevice loggerDevice = GetRegisteredLoggerDevice(p, registeredDevices);
+                    if (loggerDevice != null)
+                        devices.Add(loggerDevice);
                 }
                 catch (Exception exp)
                 {
@@ -214,6 +192,40 @@ namespace Jalnetia.DeviceManagement
 
             }
             return devices;
+        }
+
+        /// <summary>
+        /// The registered logger device of a found device, with the device attached; null when
+        /// the registration of an unknown device is refused.
+        /// </summary>
+        internal static LoggerDevice GetRegisteredLoggerDevice(Device p, RegisteredDevices registeredDevices)
+        {
+            DeviceStructure lgrStructure = p.DeviceStructure;
+
+            // Unknown serials open a registration dialog; only if the user confirms is the
+            // device added and the registered list saved.
+            if (!(registeredDevices.Exists(lgrStructure.CihazSeriNo.ToString(), (int)lgrStructure.CihazIndex)))
+            {
+                NewDeviceDefinition frm = new NewDeviceDefinition(lgrStructure, registeredDevices, p);
+
+                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    LoggerDevice dev = registeredDevices.GetLoggerDevice(lgrStructure.CihazSeriNo.ToString(), (byte)lgrStructure.CihazIndex);
+                    dev.Device = p;
+                    IOHelper.SerializeToFile(PathInformation.RegisteredDevicesTablePath, registeredDevices);
+                    return dev;
+                }
+                else
+                    return null;
+            }
+            else
+            {
+                string devStr = lgrStructure.CihazSeriNo.ToString();
+                byte devStrIndex = (byte)lgrStructure.CihazIndex;
+                LoggerDevice dev = registeredDevices.GetLoggerDevice(devStr, devStrIndex);
+                dev.Device = p;
+                return dev;
+            }
         }
         #endregion
     }
