@@ -39,14 +39,14 @@ namespace Jalnetia.Tests
         }
 
         /// <summary>
-        /// Waits until the condition holds, pumping this thread's messages; false on time-out.
+        /// Waits until the condition holds; false on time-out. It pumps no messages: the program's
+        /// windows have their own thread, and pumping from this one can take the X events it waits for.
         /// </summary>
         public static bool WaitFor(Func<bool> condition, int timeoutSeconds = 30)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.Elapsed.TotalSeconds < timeoutSeconds)
             {
-                Application.DoEvents();
                 if (condition())
                     return true;
                 Thread.Sleep(50);
