@@ -226,7 +226,7 @@ namespace Jalnetia.DeviceInterface
             new Client().Show();
         }
 
-        private static string DeviceText(LoggerDevice loggerDevice)
+        internal static string DeviceText(LoggerDevice loggerDevice)
         {
             return "(" + loggerDevice.DefinitionNumber + ") " + loggerDevice.DeviceName;
         }

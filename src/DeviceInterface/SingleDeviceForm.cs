@@ -78,7 +78,7 @@ namespace Jalnetia.DeviceInterface
             this.logger = logger;
             loggerDevice = logger.GetActiveLoggerDevice();
 
-            this.Text = "(" + loggerDevice.DefinitionNumber + ") " + loggerDevice.DeviceName;
+            this.Text = JalnetiaInterface.DeviceText(loggerDevice);
 
             DataGridViewTextBoxColumn[] channelColumns = { columnChannel1, columnChannel2, columnChannel3, columnChannel4, columnChannel5 };
             for (int i = 0; i < ConstantValues.ChannelCountPerDevice; i++)
