@@ -26,7 +26,7 @@ namespace Jalnetia
             else
             {
                 Application.ApplicationExit += new EventHandler(Application_ApplicationExit);
-                if (Environment.TickCount < 10000)
+                if (Environment.TickCount >= 0 && Environment.TickCount < 10000)
                 {
                     System.Threading.Thread.Sleep(10000 - Environment.TickCount);
                 }

@@ -529,8 +529,8 @@ namespace Jalnetia.DeviceInterface
             OffsetValue.Maximum = (decimal)OffsetValue.ConnectedRegister.MaximumValue / (decimal)Math.Pow(10, (int)(cb.SelectedIndex));
             lowerAlarmValue.Minimum = AlarmValue.Minimum;
             lowerAlarmValue.Maximum = AlarmValue.Maximum;
-            upperAlarmValue.Minimum = OffsetValue.Minimum;
-            upperAlarmValue.Maximum = OffsetValue.Maximum;
+            upperAlarmValue.Minimum = AlarmValue.Minimum;
+            upperAlarmValue.Maximum = AlarmValue.Maximum;
 
             // The value is rescaled using the old DecimalPlaces, so these two lines must run
             // before DecimalPlaces is reassigned below. For example, 12.5 shown with 1 place and a

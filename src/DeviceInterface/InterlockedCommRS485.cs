@@ -129,18 +129,18 @@ namespace Jalnetia.DeviceInterface
        
         public void addLMToList(LogManager lm)
         {
-            logManagerList.Add(lm); 
+            lock (logManagerList) logManagerList.Add(lm); 
         }
        
         public void removeLMToList(LogManager lm)
         {
-            logManagerList.Remove(lm);  
+            lock (logManagerList) logManagerList.Remove(lm);  
         }
 
         //RegDevForm da kapatınca sayfalardan gelen login managerları kaldırmak için yazıldı.
         public void clearLMToList()
         {
-            logManagerList.Clear();
+            lock (logManagerList) logManagerList.Clear();
         }
 
 
@@ -247,9 +247,10 @@ namespace Jalnetia.DeviceInterface
             
             CommSettingsForm settingsForm = new CommSettingsForm(sett);
             Thread.Sleep(1000);
-            settingsForm.ShowDialog();
+            System.Windows.Forms.DialogResult dialogResult = settingsForm.ShowDialog();
+            settingsForm.Dispose();
 
-            if (settingsForm.DialogResult == System.Windows.Forms.DialogResult.OK)
+            if (dialogResult == System.Windows.Forms.DialogResult.OK)
             {
                 try
                 {
@@ -265,11 +266,18 @@ namespace Jalnetia.DeviceInterface
                     if (SPort.IsOpen)
                     {
                         saveCommSettings();
-                        // Once a port is open, any running process named Splash is ended.
-                        var processes = Process.GetProcessesByName("Splash");
-                        foreach (var process in processes)
+                        // Once a port is open, any running process named Splash is ended; a
+                        // process that can't be ended doesn't undo the open port.
+                        try
                         {
-                            process.Kill();
+                            var processes = Process.GetProcessesByName("Splash");
+                            foreach (var process in processes)
+                            {
+                                process.Kill();
+                            }
+                        }
+                        catch
+                        {
                         }
 
                         return 1;
@@ -281,7 +289,7 @@ namespace Jalnetia.DeviceInterface
                     return 0;
                 }
             }
-            else if (settingsForm.DialogResult == System.Windows.Forms.DialogResult.Abort)
+            else if (dialogResult == System.Windows.Forms.DialogResult.Abort)
             {
                 //exit whole program
                 return -1;
@@ -551,20 +559,28 @@ namespace Jalnetia.DeviceInterface
                     //cihaz.ids are found, will read data from them
                     case COMM_STATE_READING_SLAVES:
                         {
-                            if (logManagerList.Count > 0)
+                            LogManager logManager = null;
+                            lock (logManagerList)
                             {
-                                // The wrap happens before use rather than after the increment, so
-                                // a list that shrank since the last pass is still indexed in
-                                // range.
-                                if (currentLMIndex >= logManagerList.Count)
+                                if (logManagerList.Count > 0)
                                 {
-                                    currentLMIndex = 0;
+                                    // The wrap happens before use rather than after the increment,
+                                    // so a list that shrank since the last pass is still indexed
+                                    // in range. The manager is taken under the lock that the list's
+                                    // changes take, and runs outside it.
+                                    if (currentLMIndex >= logManagerList.Count)
+                                    {
+                                        currentLMIndex = 0;
+                                    }
+                                    logManager = logManagerList[currentLMIndex];
                                 }
-
+                            }
+                            if (logManager != null)
+                            {
                                 // One log manager runs per pass, in round-robin order. With 3
                                 // managers and 2 devices each pass sleeps 300 ms, so each manager
                                 // is served about every 900 ms plus run time.
-                                logManagerList[currentLMIndex].runLogManager();
+                                logManager.runLogManager();
                                 currentLMIndex++;
                             }
                         }

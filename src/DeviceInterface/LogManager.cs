@@ -44,8 +44,8 @@ namespace Jalnetia.DeviceInterface
         private System.Threading.Timer logTimer;
 
         /// <summary>
-        /// Register writes wait here and are always sent before the next poll. Enqueue takes a lock
-        /// on the queue, but the dequeue in the polling methods does not.
+        /// Register writes wait here and are always sent before the next poll. Enqueue, dequeue and
+        /// clear take a lock on the queue.
         /// </summary>
         private readonly Queue<WritePacket> oncelikliYazmaPaketKuyrugu;
 
@@ -535,7 +535,8 @@ namespace Jalnetia.DeviceInterface
                     while (oncelikliYazmaPaketKuyrugu.Count > 0)
                     {
                         readAllRegisters = true;
-                        WritePacket packet2 = oncelikliYazmaPaketKuyrugu.Dequeue();
+                        WritePacket packet2;
+                        lock (oncelikliYazmaPaketKuyrugu) packet2 = oncelikliYazmaPaketKuyrugu.Dequeue();
                         try
                         {
                             InterlockedCommRS485.getInstance().WriteSingleRegister(activeLoggerDevice.Device.Address, packet2.regAddress, packet2.regValue);
@@ -549,7 +550,7 @@ namespace Jalnetia.DeviceInterface
                             System.Console.WriteLine("----> ERROR WHILE WRITING REGISTERS");
                             // After a failed write, the rest of the queue is dropped, so later
                             // writes are lost and not retried.
-                            oncelikliYazmaPaketKuyrugu.Clear();
+                            lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                             communicationIsAlive = false;
                         }
@@ -558,7 +559,7 @@ namespace Jalnetia.DeviceInterface
                             System.DateTime dateTimeE = System.DateTime.Now;
                             System.Console.WriteLine(dateTimeE);
                             System.Console.WriteLine("----> FATAL COMM ERROR");
-                            oncelikliYazmaPaketKuyrugu.Clear();
+                            lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                             communicationIsAlive = false;
                         }
@@ -653,7 +654,7 @@ namespace Jalnetia.DeviceInterface
                     System.Console.WriteLine(e.ToString());
                     parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                     communicationIsAlive = false;
-                    oncelikliYazmaPaketKuyrugu.Clear();
+                    lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                     errorCounter++;
                     InterlockedCommRS485.getInstance().ReConnectPort();
                 }
@@ -699,7 +700,8 @@ namespace Jalnetia.DeviceInterface
                 {
                     while (oncelikliYazmaPaketKuyrugu.Count > 0)
                     {
-                        WritePacket packet = oncelikliYazmaPaketKuyrugu.Dequeue();
+                        WritePacket packet;
+                        lock (oncelikliYazmaPaketKuyrugu) packet = oncelikliYazmaPaketKuyrugu.Dequeue();
                         try
                         {
                             InterlockedCommRS485.getInstance().WriteSingleRegister(activeLoggerDevice.Device.Address
@@ -712,7 +714,7 @@ namespace Jalnetia.DeviceInterface
                             DateTime dateTimeE = System.DateTime.Now;
                             System.Console.WriteLine(dateTimeE);
                             System.Console.WriteLine("----> ERROR WHILE WRITING REGISTERS");
-                            oncelikliYazmaPaketKuyrugu.Clear();
+                            lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                             communicationIsAlive = false;
                         }
@@ -721,7 +723,7 @@ namespace Jalnetia.DeviceInterface
                             DateTime dateTimeE = System.DateTime.Now;
                             System.Console.WriteLine(dateTimeE);
                             System.Console.WriteLine("----> FATAL COMM ERROR");
-                            oncelikliYazmaPaketKuyrugu.Clear();
+                            lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                             communicationIsAlive = false;
                         }
@@ -789,7 +791,7 @@ namespace Jalnetia.DeviceInterface
                     Console.WriteLine(e.ToString());
                     parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                     communicationIsAlive = false;
-                    oncelikliYazmaPaketKuyrugu.Clear();
+                    lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                 }
 
                 catch

@@ -182,7 +182,7 @@ namespace Jalnetia.DeviceInterface
             for (int i = 0; i < files.Length; i++)
             {
                 //gelen dosya isminden tarih bilgisini almak için string i kırpıyoruz
-                string FileNameDatePart = files[i].Name.Substring(5, 6);//P32D140318
+                string FileNameDatePart = files[i].Name.Substring(_deviceDefinitionNumber.Length + 2, 6);//P32D140318
 
                 DateTime thisFileDate = DateTime.ParseExact(FileNameDatePart, "yyMMdd", CultureInfo.InvariantCulture);
                 if (firstLoggedDate > thisFileDate)

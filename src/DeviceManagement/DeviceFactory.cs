@@ -49,15 +49,15 @@ namespace Jalnetia.DeviceManagement
                 {
                     try
                     {
-                        // A file that deserializes to null still reaches AddSupportedDevice, whose
-                        // device.Code access then throws and skips that file.
+                        // A file that deserializes to null is skipped before any table is filled.
                         Device device = (Device)IOHelper.DeSerializeFromFile(deviceFileName);
                         // Hashtable.Add throws on a duplicate key, so of two files with the same
                         // device code the later one is skipped.
-                        AddSupportedDevice(deviceFileName, device);
-
                         if (device != null)
+                        {
+                            AddSupportedDevice(deviceFileName, device);
                             writeDeviceToFile(device);
+                        }
 
                     }
                     catch (Exception exp2)
@@ -235,7 +235,7 @@ namespace Jalnetia.DeviceManagement
                         {
                             // Each comma-separated item is either a "min..max" range or a named
                             // choice whose Id is its position; for "0..999" the limits become 0
-                            // and 999.
+                            // and 999. An empty item adds no choice.
                             string[] paramSt = paramList.Split(',');
                             for (int index = 0; index < paramSt.Length; index++)
                             {
@@ -253,7 +253,7 @@ namespace Jalnetia.DeviceManagement
                                     newRegister.MinimumValue = Convert.ToInt16(range[0]);
                                     newRegister.MaximumValue = Convert.ToInt16(range[1]);
                                 }
-                                else
+                                else if (param.Length > 0)
                                 {
                                     Parameter newParam = new Parameter();
                                     newParam.Id = index;

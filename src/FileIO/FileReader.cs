@@ -30,6 +30,8 @@ namespace Jalnetia.FileIO
             if (!System.IO.Directory.Exists(dir))
                 return false;
 
+            deviceFileNames.Clear();
+
             foreach (string fname in System.IO.Directory.GetFiles(dir))
             {
                 FileInfo inf = new FileInfo(fname);

@@ -31,7 +31,7 @@ namespace Jalnetia.Networking
 			{
 
 				Istemci = new TcpClient();
-				Istemci.ReceiveTimeout=10;//NetworkStream dan veri okuma fonksiyonunun 10ms sonra exception fırlatıp 
+				Istemci.ReceiveTimeout=250;//NetworkStream dan veri okuma fonksiyonunun 250ms sonra exception fırlatıp 
 				//operasyonu iptal etmesini saglar.blocking modda olan okumayı iptal eder.
 
 				Istemci.SendTimeout=10;//NetworkStream dan veri gönderme fonksiyonunun 10ms sonra exception fırlatıp 
@@ -98,6 +98,10 @@ namespace Jalnetia.Networking
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing && (Istemci != null))
+			{
+				Istemci.Close();
 			}
 			base.Dispose(disposing);
 		}

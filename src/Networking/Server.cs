@@ -45,6 +45,7 @@ namespace Jalnetia.Networking
 				else
 				{
 					Thread th=new Thread(new ParameterizedThreadStart(StartClientServer));
+					th.IsBackground = true;
 					th.Start(baglantiSoketi);
 				}
 			}
@@ -83,6 +84,7 @@ namespace Jalnetia.Networking
 					var time=DateTime.Now;
 					Console.WriteLine(time);
 					Console.WriteLine("Sunucu hatası!");
+					baglantiSoketi.Close();
 					return;
 
 				}

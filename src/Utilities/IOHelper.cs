@@ -15,10 +15,11 @@ namespace Jalnetia.Utilities
         {
             try
             {
-                Stream xmlWriter = File.Open(fileName, FileMode.Create);
-                BinaryFormatter ser = new BinaryFormatter();
-                ser.Serialize(xmlWriter, settings);
-                xmlWriter.Close();
+                using (Stream xmlWriter = File.Open(fileName, FileMode.Create))
+                {
+                    BinaryFormatter ser = new BinaryFormatter();
+                    ser.Serialize(xmlWriter, settings);
+                }
             }
             catch (Exception ex)
             {
@@ -37,10 +38,11 @@ namespace Jalnetia.Utilities
 
             try
             {
-                Stream xmlReader = File.Open(fileName, FileMode.Open);
-                BinaryFormatter ser = new BinaryFormatter();
-                ser1 = ser.Deserialize(xmlReader);
-                xmlReader.Close();
+                using (Stream xmlReader = File.Open(fileName, FileMode.Open))
+                {
+                    BinaryFormatter ser = new BinaryFormatter();
+                    ser1 = ser.Deserialize(xmlReader);
+                }
             }
             catch (Exception ex)
             {

@@ -6,9 +6,11 @@ namespace Jalnetia.Utilities
     {
         public static void OpenWebPage(string address)
         {
-            Process p = new Process();
-            p.StartInfo.FileName = address;
-            p.Start();
+            using (Process p = new Process())
+            {
+                p.StartInfo.FileName = address;
+                p.Start();
+            }
         }
     }
 }

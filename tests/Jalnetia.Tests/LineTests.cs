@@ -153,7 +153,11 @@ namespace Jalnetia.Tests
                 device.ChannelList[n].UpperAlarmValue = 1000;
             // Channel 3's low limit above its reading: the instrument shows the limit, a sensor break.
             manager.AddNewWritePacket(new LogManager.WritePacket(1, 52, 500));
-            const short expected = 1 + (1 << 1) + (1 << 2) + (1 << 4) + (1 << 5) + (1 << 6) + (1 << 12);
+            // Channel 4 shows its high limit at a break, and that limit is below zero: a break, under
+            // its lower alarm.
+            manager.AddNewWritePacket(new LogManager.WritePacket(1, 38, 1));
+            manager.AddNewWritePacket(new LogManager.WritePacket(1, 58, -100));
+            const short expected = 1 + (1 << 1) + (1 << 2) + (1 << 5) + (1 << 6) + (1 << 12) + (1 << 14);
             try
             {
                 // Writes keep coming, so each poll is a full read of all registers.
@@ -177,6 +181,8 @@ namespace Jalnetia.Tests
             finally
             {
                 manager.AddNewWritePacket(new LogManager.WritePacket(1, 52, -2000));
+                manager.AddNewWritePacket(new LogManager.WritePacket(1, 38, 0));
+                manager.AddNewWritePacket(new LogManager.WritePacket(1, 58, 20000));
                 device.ChannelList[0].UpperAlarmValue = 1000;
                 device.ChannelList[1].LowerAlarmValue = 0;
             }

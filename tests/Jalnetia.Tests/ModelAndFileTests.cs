@@ -7,6 +7,7 @@ using DevLib;
 using Jalnetia.DataBase;
 using Jalnetia.DeviceInterface;
 using Jalnetia.DeviceManagement;
+using Jalnetia.FileIO;
 using Jalnetia.Reporting;
 using Jalnetia.Utilities;
 using RptLib;
@@ -38,6 +39,8 @@ namespace Jalnetia.Tests
                 Assert.Equal(10, second.GetRegisterByAddress(41).Value);
                 Assert.NotSame(first.GetRegisterByAddress(20).ParameterList, second.GetRegisterByAddress(20).ParameterList);
                 Assert.Throws<NullReferenceException>(() => factory.GetCreatedDevice(99));
+                FileReader reader = new FileReader();
+                Assert.Equal(reader.GetDeviceFileNames(), reader.GetDeviceFileNames());
             }
             finally
             {
@@ -54,6 +57,7 @@ namespace Jalnetia.Tests
                     new object[] { "Adres", "Ad", "Tip", "Aktif", "Uzunluk", "Parametreler", "Not", "Türkçe", "English" },
                     new object[] { 20, "TYPE1", "R", "E", 1, "J,K,T", null, "Giriş Tipi", "Input type" },
                     new object[] { 25, "LOW1", "R", "E", 1, "-100..900", null, "Alt", "Low" },
+                    new object[] { 41, "FLT2", "R", "E", 1, null, null, "Filtre", "Filter" },
                     new object[] { 90, "RPA", "R", "E", 1, "0..1", null, "", "" },
                     new object[] { 91, "OFF", "R", "H", 1, "0..1", null, "", "" },
                     new object[] { -1, "PAD", "R", "E", 1, "0..1", null, "", "" },
@@ -74,6 +78,7 @@ namespace Jalnetia.Tests
             Assert.Equal(-100, device.GetRegisterByAddress(25).MinimumValue);
             Assert.Equal(900, device.GetRegisterByAddress(25).MaximumValue);
             Assert.Equal("Alt", device.GetRegisterByAddress(25).TurkishDescription);
+            Assert.Empty(device.GetRegisterByAddress(41).ParameterList);
             Assert.Null(device.GetRegisterByAddress(90));
             Assert.Null(device.GetRegisterByAddress(91));
             Assert.Equal("SB9", ((Coil)device.CoilAddressTable[8]).Name);
@@ -86,6 +91,7 @@ namespace Jalnetia.Tests
         {
             File.WriteAllBytes(PathInformation.LoggingPath + "P777D260101.orf", new byte[12]);
             File.WriteAllBytes(PathInformation.LoggingPath + "P777D251231.orf", new byte[12]);
+            File.WriteAllBytes(PathInformation.LoggingPath + "P77D251130.orf", new byte[12]);
             LogManager_passiveDevices passive = new LogManager_passiveDevices(null);
             passive.LoggerDevice = new LoggerDevice { DefinitionNumber = "778" };
             passive.desiredLogDate = new DateTime(2020, 2, 29);
@@ -98,6 +104,7 @@ namespace Jalnetia.Tests
             Assert.Equal(new DateTime(2020, 2, 29).ToShortDateString(), last.Date);
             Assert.All(day.Cast<LoggingData>(), d => Assert.True(d.Status == 0 && d.RawValues.All(v => v == 0)));
             Assert.Equal(new DateTime(2025, 12, 31), LogManager_passiveDevices.getFirstDateOfDevice("777"));
+            Assert.Equal(new DateTime(2025, 11, 30), LogManager_passiveDevices.getFirstDateOfDevice("77"));
         }
 
         [Fact]
@@ -115,6 +122,8 @@ namespace Jalnetia.Tests
             string file = Path.Combine(TestSupport.StartupPath, "settings", "dtable-test.odt");
             RegisteredDevices table = new RegisteredDevices();
             table.DeviceList.Add(NewLoggerDevice(new DeviceFactory().GetCreatedDevice(25), 3, "003"));
+            File.WriteAllText(file, "no table");
+            Assert.Null(IOHelper.DeSerializeFromFile(file));
 
             IOHelper.SerializeToFile(file, table);
             RegisteredDevices read = (RegisteredDevices)IOHelper.DeSerializeFromFile(file);
