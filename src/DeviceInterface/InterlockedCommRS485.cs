@@ -268,17 +268,7 @@ namespace Jalnetia.DeviceInterface
                         saveCommSettings();
                         // Once a port is open, any running process named Splash is ended; a
                         // process that can't be ended doesn't undo the open port.
-                        try
-                        {
-                            var processes = Process.GetProcessesByName("Splash");
-                            foreach (var process in processes)
-                            {
-                                process.Kill();
-                            }
-                        }
-                        catch
-                        {
-                        }
+                        JalnetiaInterface.killSplashProcess();
 
                         return 1;
                     }
@@ -526,17 +516,7 @@ namespace Jalnetia.DeviceInterface
                             else if (connected < 0)
                             {
                                 commState = COMM_STATE_EXIT_PROGRAM;
-                                try
-                                {
-                                    var processes = Process.GetProcessesByName("Splash");
-                                    foreach (var process in processes)
-                                    {
-                                        process.Kill();
-                                    }
-                                }
-                                catch
-                                { 
-                                }
+                                JalnetiaInterface.killSplashProcess();
                             }
                         }
                         break;

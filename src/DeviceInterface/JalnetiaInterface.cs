@@ -40,7 +40,7 @@ namespace Jalnetia.DeviceInterface
         }
 
         /// <summary>
-        /// Ends any running process named Splash.
+        /// Ends any running process named Splash; a failure to end one is only written to the debug output.
         /// </summary>
         public static void killSplashProcess()
         {
