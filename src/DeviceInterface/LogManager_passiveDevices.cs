@@ -58,22 +58,7 @@ namespace Jalnetia.DeviceInterface
             {
                 for (int i = 0; i < ConstantValues.RSecondsInDay; i++)
                 {
-                    short totalActiveHours = 0;
-                    short totalHalogenHours = 0;
-                    short totalHalogenPowerOnCount = 0;
-                    short totalMercHours = 0;
-                    short mercPowerOnCount = 0;
-                    short totalHourAlarmArmCount = 0;
-                    arrayList[i] = new LoggingData(fileDate,
-                                                   i,
-                                                   totalActiveHours,
-                                                   totalHalogenHours,
-                                                   totalHalogenPowerOnCount,
-                                                   totalMercHours,
-                                                   mercPowerOnCount,
-                                                   totalHourAlarmArmCount,
-                                                   loggerDevice
-                                                   );
+                    arrayList[i] = new LoggingData(fileDate, i, 0, 0, 0, 0, 0, 0, loggerDevice);
                 }
                 return;
             }
@@ -89,25 +74,25 @@ namespace Jalnetia.DeviceInterface
             var array = bReader.ReadBytes(ConstantValues.RSecondsInDay * 12);
             bReader.Close();
 
-            var arrayStr = new BinaryReader(new MemoryStream(array));
+            var recordReader = new BinaryReader(new MemoryStream(array));
 
             for (int i = 0; i < ConstantValues.RSecondsInDay; i++)
             {
-                short totalActiveHours = arrayStr.ReadInt16();
-                short totalHalogenHours = arrayStr.ReadInt16();
-                short totalHalogenPowerOnCount = arrayStr.ReadInt16();
-                short totalMercHours = arrayStr.ReadInt16();
-                short mercPowerOnCount = arrayStr.ReadInt16();
-                short totalHourAlarmArmCount = arrayStr.ReadInt16();
+                short ch1 = recordReader.ReadInt16();
+                short ch2 = recordReader.ReadInt16();
+                short ch3 = recordReader.ReadInt16();
+                short ch4 = recordReader.ReadInt16();
+                short ch5 = recordReader.ReadInt16();
+                short statusShortValue = recordReader.ReadInt16();
 
                 arrayList[i] = new LoggingData(fileDate,
                                                i, 
-                                               totalActiveHours,
-                                               totalHalogenHours,
-                                               totalHalogenPowerOnCount, 
-                                               totalMercHours,
-                                               mercPowerOnCount,
-                                               totalHourAlarmArmCount, 
+                                               ch1,
+                                               ch2,
+                                               ch3, 
+                                               ch4,
+                                               ch5,
+                                               statusShortValue, 
                                                loggerDevice
                                                );
             }
@@ -154,7 +139,6 @@ namespace Jalnetia.DeviceInterface
         private void OpenDailyLoggingFile(string deviceDefinitionNumber)
         {
             activeLogFileName = GeneralNameManager.GetFileNameFromDate(desiredLogDate, deviceDefinitionNumber);
-            string v = PathInformation.LoggingPath + activeLogFileName;
         }
 
         internal void LoadMainFormContents()
