@@ -30,7 +30,7 @@ namespace Jalnetia.DeviceInterface
         private String activeLogFileName;
         /// <summary>
         /// Selects which daily file OpenDailyLoggingFile opens, so it must be set before
-        /// loadDataromFile.
+        /// loadDataFromFile.
         /// </summary>
         public DateTime desiredLogDate = DateTime.Now;//default today!
 
@@ -125,7 +125,7 @@ namespace Jalnetia.DeviceInterface
             }
         }
 
-        public void loadDataromFile()
+        public void loadDataFromFile()
         {
             OpenDailyLoggingFile(loggerDevice.DefinitionNumber);
             LoadMainFormContents();

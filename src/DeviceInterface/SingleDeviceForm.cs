@@ -140,7 +140,7 @@ namespace Jalnetia.DeviceInterface
         {
             LogManager_passiveDevices passiveManager = (LogManager_passiveDevices)logger;
             passiveManager.desiredLogDate = dateTimePickerDay.Value.Date;
-            passiveManager.loadDataromFile();
+            passiveManager.loadDataFromFile();
             dataGridViewLog.Invalidate();
             dataGridViewLog.FirstDisplayedScrollingRowIndex = 0;
             FillValues(passiveManager.getLastLoggedData());

@@ -96,7 +96,7 @@ namespace Jalnetia.Tests
             passive.LoggerDevice = new LoggerDevice { DefinitionNumber = "778" };
             passive.desiredLogDate = new DateTime(2020, 2, 29);
 
-            passive.loadDataromFile();
+            passive.loadDataFromFile();
 
             ArrayList day = passive.GetLoggingGridArrayList();
             LoggingData last = (LoggingData)day[86399];
