@@ -61,7 +61,7 @@ namespace Jalnetia.DeviceInterface
         /// One flag per channel, true when GetSensorStatus reports a sensor break. The polling side
         /// replaces the whole array and the timer side reads it.
         /// </summary>
-        private bool[] bitler = new bool[(int)ConstantValues.ChannelCountPerDevice];
+        private bool[] bitler = new bool[ConstantValues.ChannelCountPerDevice];
 
         /// <summary>
         /// Set after any queued write so that the next poll reads all 100 registers and picks up
@@ -118,15 +118,15 @@ namespace Jalnetia.DeviceInterface
             byte[] receivedData = binaryReader.ReadBytes(ConstantValues.RSecondsInDay * 12);
             binaryReader.Close();
 
-            BinaryReader binaryReader2 = new BinaryReader(new MemoryStream(receivedData));
+            BinaryReader recordReader = new BinaryReader(new MemoryStream(receivedData));
             for (int i = 0; i < ConstantValues.RSecondsInDay; i++)
             {
-                short ch1 = binaryReader2.ReadInt16();
-                short ch2 = binaryReader2.ReadInt16();
-                short ch3 = binaryReader2.ReadInt16();
-                short ch4 = binaryReader2.ReadInt16();
-                short ch5 = binaryReader2.ReadInt16();
-                short statusShortValue = binaryReader2.ReadInt16();
+                short ch1 = recordReader.ReadInt16();
+                short ch2 = recordReader.ReadInt16();
+                short ch3 = recordReader.ReadInt16();
+                short ch4 = recordReader.ReadInt16();
+                short ch5 = recordReader.ReadInt16();
+                short statusShortValue = recordReader.ReadInt16();
 
                 arrayList[i] = new LoggingData(date, i, ch1, ch2, ch3, ch4, ch5, statusShortValue, activeLoggerDevice);
             }
@@ -139,14 +139,14 @@ namespace Jalnetia.DeviceInterface
         internal void LoadLastOneDayData(string activeLoggingFile)
         {
             HiPerfTimer watch = new HiPerfTimer(true);
-            DateTime dateTime3 = DateTime.Now;
+            DateTime now = DateTime.Now;
             string date = GeneralNameManager.DateFromFileName(activeLogFileName);
             BinaryReader binaryReader = new BinaryReader(File.Open(activeLoggingFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
             byte[] receivedData = binaryReader.ReadBytes(ConstantValues.RSecondsInDay * 12);
             binaryReader.Close();
 
-            BinaryReader binaryReader2 = new BinaryReader(new MemoryStream(receivedData));
-            string previousDayFileName = GeneralNameManager.GetFileNameFromDate(dateTime3.AddDays(-1), activeLoggerDevice.DefinitionNumber);
+            BinaryReader recordReader = new BinaryReader(new MemoryStream(receivedData));
+            string previousDayFileName = GeneralNameManager.GetFileNameFromDate(now.AddDays(-1), activeLoggerDevice.DefinitionNumber);
 
             BinaryReader previousDayReader = null;
             if (File.Exists(PathInformation.LoggingPath + previousDayFileName))
@@ -159,8 +159,8 @@ namespace Jalnetia.DeviceInterface
 
             // Seconds since midnight for yesterday at this same clock time. For example, 14:00:00
             // gives 50400, so yesterday's part starts at byte 50400 * 12 = 604800.
-            int dayCounter = GeneralNameManager.DailyCounterFromTime(dateTime3.AddDays(-1));
-            int counter2 = dayCounter - 1;
+            int dayCounter = GeneralNameManager.DailyCounterFromTime(now.AddDays(-1));
+            int previousSecond = dayCounter - 1;
             int index = 0;
 
             // If yesterday's file does not exist, today's records start at arrayList[0] and the
@@ -183,19 +183,18 @@ namespace Jalnetia.DeviceInterface
 
             // Reads today's file from its start, one record per second, up to shortly before the
             // current second.
-            for (int i = 0; i < (counter2 - 1); i++)
+            for (int i = 0; i < (previousSecond - 1); i++)
             {
-                short ch1 = binaryReader2.ReadInt16();
-                short ch2 = binaryReader2.ReadInt16();
-                short ch3 = binaryReader2.ReadInt16();
-                short ch4 = binaryReader2.ReadInt16();
-                short ch5 = binaryReader2.ReadInt16();
-                short statusShortValue = binaryReader2.ReadInt16();
+                short ch1 = recordReader.ReadInt16();
+                short ch2 = recordReader.ReadInt16();
+                short ch3 = recordReader.ReadInt16();
+                short ch4 = recordReader.ReadInt16();
+                short ch5 = recordReader.ReadInt16();
+                short statusShortValue = recordReader.ReadInt16();
 
                 arrayList[index++] = new LoggingData(date, i, ch1, ch2, ch3, ch4, ch5, statusShortValue, activeLoggerDevice);
             }
-            DateTime dateTime4 = DateTime.Now;
-            Console.WriteLine(dateTime4);
+            Console.WriteLine(DateTime.Now);
             Console.WriteLine(watch.StopAndGetValue);
         }
 
@@ -239,7 +238,7 @@ namespace Jalnetia.DeviceInterface
 
                 TimeSpan timeDifference = now - previousDateTime;
 
-                Hashtable hashtable = (Hashtable)activeLoggerDevice.Device.RegisterAddressTable;
+                Hashtable hashtable = activeLoggerDevice.Device.RegisterAddressTable;
                 short ch1 = ((Register)hashtable[10]).Value;
                 short ch2 = ((Register)hashtable[11]).Value;
                 short ch3 = ((Register)hashtable[12]).Value;
@@ -278,7 +277,7 @@ namespace Jalnetia.DeviceInterface
 
                 // The registers are read again because the polling side may have updated them
                 // while the file switch was running.
-                hashtable = (Hashtable)activeLoggerDevice.Device.RegisterAddressTable;
+                hashtable = activeLoggerDevice.Device.RegisterAddressTable;
                 ch1 = ((Register)hashtable[10]).Value;
                 ch2 = ((Register)hashtable[11]).Value;
                 ch3 = ((Register)hashtable[12]).Value;
@@ -409,27 +408,27 @@ namespace Jalnetia.DeviceInterface
         {
             Int32 status = 0;
             bool activaAlarm = false;
-            bool[] alarmTypes = new bool[5];
-            AlarmType[] alarmTypeEnum = new AlarmType[5];
-            for (int i = 0; i < 5; ++i)
+            bool[] alarmTypes = new bool[ConstantValues.ChannelCountPerDevice];
+            AlarmType[] alarmTypeEnum = new AlarmType[ConstantValues.ChannelCountPerDevice];
+            for (int i = 0; i < ConstantValues.ChannelCountPerDevice; ++i)
             {
-                int decimalError = activeLoggerDevice.ChannelList[i].DecimalPoint;
+                int decimalMultiplier = activeLoggerDevice.ChannelList[i].DecimalPoint;
                 // The alarm limits are in engineering units and the register values are scaled by
                 // 10^DecimalPoint. For example, a limit of 12.5 with one decimal gives a raw limit
                 // of 125.
-                decimalError = (int)Math.Pow(10,decimalError);
+                decimalMultiplier = (int)Math.Pow(10,decimalMultiplier);
 
-                Int16 upperAlarmValue2 = (Int16)((double)activeLoggerDevice.ChannelList[i].UpperAlarmValue * decimalError);
-                Int16 lowerAlarmValue2 = (Int16)((double)activeLoggerDevice.ChannelList[i].LowerAlarmValue * decimalError);
+                Int16 rawUpperAlarmValue = (Int16)((double)activeLoggerDevice.ChannelList[i].UpperAlarmValue * decimalMultiplier);
+                Int16 rawLowerAlarmValue = (Int16)((double)activeLoggerDevice.ChannelList[i].LowerAlarmValue * decimalMultiplier);
 
                 // The over and under bits are set even when UseAlarmValues is off. That flag only
                 // gates the alarm shown on screen.
-                status += (chValues[i] > upperAlarmValue2 ? 1 : 0) << (i + 6);
+                status += (chValues[i] > rawUpperAlarmValue ? 1 : 0) << (i + 6);
                 // Channel 5 under its lower limit sets bit 15, so after the cast to short the
                 // status word is negative.
-                status += (chValues[i] < lowerAlarmValue2 ? 1 : 0) << (i + 11);
-                bool cond1 = (chValues[i] > upperAlarmValue2) && activeLoggerDevice.ChannelList[i].UseAlarmValues;
-                bool cond2 = (chValues[i] < lowerAlarmValue2) && activeLoggerDevice.ChannelList[i].UseAlarmValues;
+                status += (chValues[i] < rawLowerAlarmValue ? 1 : 0) << (i + 11);
+                bool cond1 = (chValues[i] > rawUpperAlarmValue) && activeLoggerDevice.ChannelList[i].UseAlarmValues;
+                bool cond2 = (chValues[i] < rawLowerAlarmValue) && activeLoggerDevice.ChannelList[i].UseAlarmValues;
                 bool cond3 = bitler[i] && activeLoggerDevice.ChannelList[i].UseAlarmForSensorBreak;
                 alarmTypes[i] = cond2 || cond1 || cond3;
                 // A sensor break wins over upper and lower, and upper wins over lower, when
@@ -535,11 +534,11 @@ namespace Jalnetia.DeviceInterface
                     while (oncelikliYazmaPaketKuyrugu.Count > 0)
                     {
                         readAllRegisters = true;
-                        WritePacket packet2;
-                        lock (oncelikliYazmaPaketKuyrugu) packet2 = oncelikliYazmaPaketKuyrugu.Dequeue();
+                        WritePacket packet;
+                        lock (oncelikliYazmaPaketKuyrugu) packet = oncelikliYazmaPaketKuyrugu.Dequeue();
                         try
                         {
-                            InterlockedCommRS485.getInstance().WriteSingleRegister(activeLoggerDevice.Device.Address, packet2.regAddress, packet2.regValue);
+                            InterlockedCommRS485.getInstance().WriteSingleRegister(activeLoggerDevice.Device.Address, packet.regAddress, packet.regValue);
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(true, null, activeLoggerDevice);
                             communicationIsAlive = true;
                         }
