@@ -38,18 +38,18 @@ namespace Jalnetia.DeviceInterface
         /// </summary>
         const string LOG_FILE_NAME = "user_log.txt";
         
-        StreamWriter w;
+        StreamWriter logWriter;
 
         #region communication states
         /// <summary>
         /// State 4 is not used. Any value not listed here reaches the default case in runComm,
         /// which returns to port search after 100 ms.
         /// </summary>
-        public const int COMM_STATE_SEARCHING_PORTS = (int)0;
-        public const int COMM_STATE_SEARCHING_SLAVES = (int)1;
-        public const int COMM_STATE_READING_SLAVES = (int)2;
-        public const int COMM_STATE_EXIT_PROGRAM = (int)3;
-        public const int COMM_STATE_NO_SLAVE_FOUND = (int)5;
+        public const int COMM_STATE_SEARCHING_PORTS = 0;
+        public const int COMM_STATE_SEARCHING_SLAVES = 1;
+        public const int COMM_STATE_READING_SLAVES = 2;
+        public const int COMM_STATE_EXIT_PROGRAM = 3;
+        public const int COMM_STATE_NO_SLAVE_FOUND = 5;
         #endregion
         public int CommState
         {
@@ -88,7 +88,7 @@ namespace Jalnetia.DeviceInterface
         string pid = "";
         string serial = "";
 
-        Stopwatch watch2 = null;
+        Stopwatch roundWatch = null;
         int currentLMIndex = 0;
 
         InterlockedCommRS485()
@@ -100,10 +100,10 @@ namespace Jalnetia.DeviceInterface
             // From here on, Console output and error for the whole process go to this file.
             // AutoFlush writes each line at once, so output is not lost if the process ends
             // abruptly.
-            w = File.AppendText(LOG_FILE_NAME);
-            w.AutoFlush = true;
-            Console.SetOut(w);
-            Console.SetError(w); // Genel hata yakalayıcı burası da aynı dosyaya
+            logWriter = File.AppendText(LOG_FILE_NAME);
+            logWriter.AutoFlush = true;
+            Console.SetOut(logWriter);
+            Console.SetError(logWriter); // Genel hata yakalayıcı burası da aynı dosyaya
             Console.WriteLine(DateTime.Now);
             Console.WriteLine("InterlockedCommRS485 gathered");
             
@@ -390,7 +390,7 @@ namespace Jalnetia.DeviceInterface
                 chipID = 0;
                 newDeviceStructure = new DeviceStructure();
                 newDeviceStructure.Available = true;
-                newDeviceStructure.ChipId = (uint)0;
+                newDeviceStructure.ChipId = 0;
                 newDeviceStructure.ChipSerialNumber = serial;
                 // CihazIndex and Address both hold the bus address.
                 newDeviceStructure.CihazIndex = devAdd;
@@ -477,21 +477,13 @@ namespace Jalnetia.DeviceInterface
 
         public ushort[] ReadMultipleHoldingRegisters(byte deviceAddress, ushort startingAddress, ushort numOfRegisters)
         {
-            ushort[] values = null;
-
             // No exception handling here. Transport errors reach the caller.
-            values = rtu.ReadHoldingRegisters(deviceAddress, startingAddress, numOfRegisters);
-
-            return values;
+            return rtu.ReadHoldingRegisters(deviceAddress, startingAddress, numOfRegisters);
         }
 
         public bool[] ReadCoils(byte deviceAddress, ushort startingAddress, ushort numOfBits)
         {
-            bool[] values = null;
-
-            values = rtu.ReadCoils(deviceAddress, startingAddress, numOfBits);
-
-            return values;
+            return rtu.ReadCoils(deviceAddress, startingAddress, numOfBits);
         }
 
         void runComm()
@@ -590,13 +582,13 @@ namespace Jalnetia.DeviceInterface
                 // Restarted right after index 0 has been served, so it measures one full round.
                 if (currentLMIndex == 1)
                 {
-                    if (watch2 == null)
+                    if (roundWatch == null)
                     {
-                        watch2 = Stopwatch.StartNew();
+                        roundWatch = Stopwatch.StartNew();
                     }
 
-                    watch2.Stop();
-                    watch2.Restart();
+                    roundWatch.Stop();
+                    roundWatch.Restart();
                 }
 
                 // Each pass sleeps 600 ms divided by the device count. With 0 or 1 devices that is
