@@ -472,8 +472,8 @@ namespace Jalnetia.DeviceInterface
             // Keys were stored as boxed short register addresses, so the lookup must also use a
             // short. A boxed int of the same number would not match and would return null. Alarm
             // registers are at address + 5 (50–54) and offsets at address + 10 (55–59).
-            AlarmValue = ((RegisterNumericUpDown)registerControlsWithAddressKey[(short)(address + (short)5)]);
-            OffsetValue = ((RegisterNumericUpDown)registerControlsWithAddressKey[(short)(address + (short)10)]);
+            AlarmValue = ((RegisterNumericUpDown)registerControlsWithAddressKey[(short)(address + 5)]);
+            OffsetValue = ((RegisterNumericUpDown)registerControlsWithAddressKey[(short)(address + 10)]);
 
             switch (address)
             {
@@ -508,8 +508,8 @@ namespace Jalnetia.DeviceInterface
 
             // One display step is 10^-index, so index 0 gives 1, index 2 gives 0.01 and index 5
             // gives 0.00001.
-            AlarmValue.MulCoefficient = 1M / (decimal)Math.Pow(10, (int)(cb.SelectedIndex));
-            OffsetValue.MulCoefficient = 1M / (decimal)Math.Pow(10, (int)(cb.SelectedIndex));
+            AlarmValue.MulCoefficient = 1M / (decimal)Math.Pow(10, cb.SelectedIndex);
+            OffsetValue.MulCoefficient = 1M / (decimal)Math.Pow(10, cb.SelectedIndex);
 
             AlarmValue.Increment = AlarmValue.MulCoefficient;
             OffsetValue.Increment = OffsetValue.MulCoefficient;
@@ -523,10 +523,10 @@ namespace Jalnetia.DeviceInterface
 
             // Register limits are raw integers and are scaled the same way. A raw maximum of 9999
             // with index 2 allows 99.99.
-            AlarmValue.Minimum = (decimal)AlarmValue.ConnectedRegister.MinimumValue / (decimal)Math.Pow(10, (int)(cb.SelectedIndex));
-            AlarmValue.Maximum = (decimal)AlarmValue.ConnectedRegister.MaximumValue / (decimal)Math.Pow(10, (int)(cb.SelectedIndex));
-            OffsetValue.Minimum = (decimal)OffsetValue.ConnectedRegister.MinimumValue / (decimal)Math.Pow(10, (int)(cb.SelectedIndex));
-            OffsetValue.Maximum = (decimal)OffsetValue.ConnectedRegister.MaximumValue / (decimal)Math.Pow(10, (int)(cb.SelectedIndex));
+            AlarmValue.Minimum = AlarmValue.ConnectedRegister.MinimumValue / (decimal)Math.Pow(10, cb.SelectedIndex);
+            AlarmValue.Maximum = AlarmValue.ConnectedRegister.MaximumValue / (decimal)Math.Pow(10, cb.SelectedIndex);
+            OffsetValue.Minimum = OffsetValue.ConnectedRegister.MinimumValue / (decimal)Math.Pow(10, cb.SelectedIndex);
+            OffsetValue.Maximum = OffsetValue.ConnectedRegister.MaximumValue / (decimal)Math.Pow(10, cb.SelectedIndex);
             lowerAlarmValue.Minimum = AlarmValue.Minimum;
             lowerAlarmValue.Maximum = AlarmValue.Maximum;
             upperAlarmValue.Minimum = AlarmValue.Minimum;
@@ -536,8 +536,8 @@ namespace Jalnetia.DeviceInterface
             // before DecimalPlaces is reassigned below. For example, 12.5 shown with 1 place and a
             // new index of 2 gives 12.5 / 10^(2-1) = 1.25, which keeps the same raw register
             // number.
-            AlarmValue.Value = lastAlarmValue / (decimal)Math.Pow(10, (int)(cb.SelectedIndex) - AlarmValue.DecimalPlaces);
-            OffsetValue.Value = lastOffsetValue / (decimal)Math.Pow(10, (int)(cb.SelectedIndex) - OffsetValue.DecimalPlaces);
+            AlarmValue.Value = lastAlarmValue / (decimal)Math.Pow(10, cb.SelectedIndex - AlarmValue.DecimalPlaces);
+            OffsetValue.Value = lastOffsetValue / (decimal)Math.Pow(10, cb.SelectedIndex - OffsetValue.DecimalPlaces);
                              
             AlarmValue.DecimalPlaces = cb.SelectedIndex;
             OffsetValue.DecimalPlaces = cb.SelectedIndex;     
@@ -707,14 +707,14 @@ namespace Jalnetia.DeviceInterface
                 // For alarm registers 50–54, address % 10 gives the channel index 0–4.
                 int channelDecimalPoint = actDevice.ChannelList[reg.Address % 10].DecimalPoint;
                 control.DecimalPlaces = channelDecimalPoint;
-                control.MulCoefficient = 1M / (decimal)Math.Pow(10, (int)(channelDecimalPoint));
+                control.MulCoefficient = 1M / (decimal)Math.Pow(10, channelDecimalPoint);
 
                 control.Increment = control.MulCoefficient;
 
                 // Min and Max are set before SetVisibleValue, so the value is checked against the
                 // new range.
-                control.Minimum = (decimal)reg.MinimumValue / (decimal)Math.Pow(10, (int)(channelDecimalPoint));
-                control.Maximum = (decimal)reg.MaximumValue / (decimal)Math.Pow(10, (int)(channelDecimalPoint));
+                control.Minimum = reg.MinimumValue / (decimal)Math.Pow(10, channelDecimalPoint);
+                control.Maximum = reg.MaximumValue / (decimal)Math.Pow(10, channelDecimalPoint);
 
                 control.SetVisibleValue(reg.Value);
 
@@ -727,12 +727,12 @@ namespace Jalnetia.DeviceInterface
                 // For offset registers 55–59, subtracting 5 first maps them to channel index 0–4.
                 int channelDecimalPoint = actDevice.ChannelList[(reg.Address - 5) % 10].DecimalPoint;
                 control.DecimalPlaces = channelDecimalPoint;
-                control.MulCoefficient = 1M / (decimal)Math.Pow(10, (int)(channelDecimalPoint));
+                control.MulCoefficient = 1M / (decimal)Math.Pow(10, channelDecimalPoint);
 
                 control.Increment = control.MulCoefficient;
 
-                control.Minimum = (decimal)reg.MinimumValue / (decimal)Math.Pow(10, (int)(channelDecimalPoint));
-                control.Maximum = (decimal)reg.MaximumValue / (decimal)Math.Pow(10, (int)(channelDecimalPoint));
+                control.Minimum = reg.MinimumValue / (decimal)Math.Pow(10, channelDecimalPoint);
+                control.Maximum = reg.MaximumValue / (decimal)Math.Pow(10, channelDecimalPoint);
 
                 control.SetVisibleValue(reg.Value);
 
