@@ -15,10 +15,10 @@ namespace Jalnetia.Utilities
         {
             try
             {
-                using (Stream xmlWriter = File.Open(fileName, FileMode.Create))
+                using (Stream fileStream = File.Open(fileName, FileMode.Create))
                 {
                     BinaryFormatter ser = new BinaryFormatter();
-                    ser.Serialize(xmlWriter, settings);
+                    ser.Serialize(fileStream, settings);
                 }
             }
             catch (Exception ex)
@@ -34,14 +34,14 @@ namespace Jalnetia.Utilities
             if (!File.Exists(fileName))
                 return null;
 
-            object ser1;
+            object deserialized;
 
             try
             {
-                using (Stream xmlReader = File.Open(fileName, FileMode.Open))
+                using (Stream fileStream = File.Open(fileName, FileMode.Open))
                 {
                     BinaryFormatter ser = new BinaryFormatter();
-                    ser1 = ser.Deserialize(xmlReader);
+                    deserialized = ser.Deserialize(fileStream);
                 }
             }
             catch (Exception ex)
@@ -52,7 +52,7 @@ namespace Jalnetia.Utilities
                 return null;
             }
 
-            return ser1;
+            return deserialized;
         }
     }
 }
