@@ -12,7 +12,7 @@ namespace EvtaDex.DeviceInterface
     {
         private bool _abortRequested = false;
 
-        ModbusSerialMaster _device = null;
+        ModbusSerialMaster _master = null;
 
         Hashtable _supportedDevices = new Hashtable();
 
@@ -23,7 +23,7 @@ namespace EvtaDex.DeviceInterface
 
         public DeviceFinder()
         {
-            _device = null;
+            _master = null;
         }
 
         public void LoadParameters(string[] comPorts,uint[] baudRates,int[] parities,byte[] addresses)
@@ -58,7 +58,7 @@ namespace EvtaDex.DeviceInterface
                 case 1:
                     return CommLib.SerialCommunicationBase.StopBit.One;
                 case 2:
-                    return CommLib.SerialCommunicationBase.StopBit.One; ;
+                    return CommLib.SerialCommunicationBase.StopBit.One;
                 default:
                     return CommLib.SerialCommunicationBase.StopBit.Two;
             }
@@ -94,10 +94,10 @@ namespace EvtaDex.DeviceInterface
 
             _owner.startProgressBar(total);
 
-            if (_device != null)
+            if (_master != null)
             {
-                _device.Dispose();
-                _device = null;
+                _master.Dispose();
+                _master = null;
             }
 
             int deviceCount = 0;
@@ -115,8 +115,8 @@ namespace EvtaDex.DeviceInterface
 
                         try
                         {
-                            if (_device != null)
-                                _device.Dispose();
+                            if (_master != null)
+                                _master.Dispose();
 
                             SerialPort serialPort = new SerialPort();
                             serialPort.PortName = comPort;
@@ -124,10 +124,10 @@ namespace EvtaDex.DeviceInterface
                             serialPort.Parity = (System.IO.Ports.Parity)intPar;
                             serialPort.StopBits = System.IO.Ports.StopBits.One;
 
-                            _device = ModbusSerialMaster.CreateRtu(serialPort);
+                            _master = ModbusSerialMaster.CreateRtu(serialPort);
 
-                            _device.Transport.ReadTimeout = 200;
-                            _device.Transport.WriteTimeout = 200;
+                            _master.Transport.ReadTimeout = 200;
+                            _master.Transport.WriteTimeout = 200;
 
                             serialPort.Open();
                         }
@@ -135,10 +135,10 @@ namespace EvtaDex.DeviceInterface
                         {
                             deviceCount += _addresses.Length;
 
-                            if (_device != null)
+                            if (_master != null)
                             {
-                                _device.Dispose();
-                                _device = null;
+                                _master.Dispose();
+                                _master = null;
                             }
                             continue;
                         }
@@ -157,9 +157,9 @@ namespace EvtaDex.DeviceInterface
 
                             byte addr = _addresses[iAddr];
                             
-                            ushort temp = _device.ReadDeviceModel(addr);
-                            Debug.WriteLine("DeviceModel: "+temp);
-                            if (temp>0)
+                            ushort deviceModel = _master.ReadDeviceModel(addr);
+                            Debug.WriteLine("DeviceModel: "+deviceModel);
+                            if (deviceModel>0)
                                 _owner.UpdateDeviceList(deviceCount, comPort, baudRate, (System.IO.Ports.Parity)intPar, addr);
                         }
 
@@ -189,10 +189,10 @@ namespace EvtaDex.DeviceInterface
             searchFinished = true;
             _owner.resetProgressBar();
 
-            if (_device != null)
+            if (_master != null)
             {
-                _device.Dispose();
-                _device = null;
+                _master.Dispose();
+                _master = null;
             }
         }
 
