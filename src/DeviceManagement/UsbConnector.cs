@@ -147,10 +147,10 @@ namespace Jalnetia.DeviceManagement
                     ftdiAdapter.GetCOMPort(out comPortValue);
                     //Read user area portion of the device's memory.
                     //PARSE USER AREA TO GET CIHAZ SERI NO AND LICENCE SERI NO
-                    uint k = 0;
-                    ftdiAdapter.EEUserAreaSize(ref k);
-                    byte[] userAreaByte = new byte[k];
-                    ftdiAdapter.EEReadUserArea(userAreaByte, ref k);
+                    uint userAreaSize = 0;
+                    ftdiAdapter.EEUserAreaSize(ref userAreaSize);
+                    byte[] userAreaByte = new byte[userAreaSize];
+                    ftdiAdapter.EEReadUserArea(userAreaByte, ref userAreaSize);
 
                     // Too short a user area cannot hold the serial and licence fields, so the
                     // adapter is closed and the entry skipped.
@@ -171,14 +171,14 @@ namespace Jalnetia.DeviceManagement
                     // identity query, or the port stays held.
                     ftdiAdapter.Close();
 
-                    Device p = LoadAndCheckDeviceConnection(comPortValue, lgrStructure.ChipSerialNumber, 1);
+                    Device foundDevice = LoadAndCheckDeviceConnection(comPortValue, lgrStructure.ChipSerialNumber, 1);
 
-                    if (p == null)
+                    if (foundDevice == null)
                         continue;
 
-                    p.DeviceStructure = lgrStructure;
+                    foundDevice.DeviceStructure = lgrStructure;
 
-                    LoggerDevice loggerDevice = GetRegisteredLoggerDevice(p, registeredDevices);
+                    LoggerDevice loggerDevice = GetRegisteredLoggerDevice(foundDevice, registeredDevices);
                     if (loggerDevice != null)
                         devices.Add(loggerDevice);
                 }
@@ -198,20 +198,20 @@ namespace Jalnetia.DeviceManagement
         /// The registered logger device of a found device, with the device attached; null when
         /// the registration of an unknown device is refused.
         /// </summary>
-        internal static LoggerDevice GetRegisteredLoggerDevice(Device p, RegisteredDevices registeredDevices)
+        internal static LoggerDevice GetRegisteredLoggerDevice(Device foundDevice, RegisteredDevices registeredDevices)
         {
-            DeviceStructure lgrStructure = p.DeviceStructure;
+            DeviceStructure lgrStructure = foundDevice.DeviceStructure;
 
             // Unknown serials open a registration dialog; only if the user confirms is the
             // device added and the registered list saved.
             if (!(registeredDevices.Exists(lgrStructure.CihazSeriNo.ToString(), (int)lgrStructure.CihazIndex)))
             {
-                NewDeviceDefinition frm = new NewDeviceDefinition(lgrStructure, registeredDevices, p);
+                NewDeviceDefinition frm = new NewDeviceDefinition(lgrStructure, registeredDevices, foundDevice);
 
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     LoggerDevice dev = registeredDevices.GetLoggerDevice(lgrStructure.CihazSeriNo.ToString(), (byte)lgrStructure.CihazIndex);
-                    dev.Device = p;
+                    dev.Device = foundDevice;
                     IOHelper.SerializeToFile(PathInformation.RegisteredDevicesTablePath, registeredDevices);
                     return dev;
                 }
@@ -220,10 +220,8 @@ namespace Jalnetia.DeviceManagement
             }
             else
             {
-                string devStr = lgrStructure.CihazSeriNo.ToString();
-                byte devStrIndex = (byte)lgrStructure.CihazIndex;
-                LoggerDevice dev = registeredDevices.GetLoggerDevice(devStr, devStrIndex);
-                dev.Device = p;
+                LoggerDevice dev = registeredDevices.GetLoggerDevice(lgrStructure.CihazSeriNo.ToString(), (byte)lgrStructure.CihazIndex);
+                dev.Device = foundDevice;
                 return dev;
             }
         }
