@@ -168,8 +168,7 @@ namespace Jalnetia.DeviceInterface
                     }
                     catch (Exception ex)
                     {
-                        DateTime now = DateTime.Now;
-                        Console.WriteLine(now);
+                        Console.WriteLine(DateTime.Now);
                         Console.WriteLine(ex.ToString());
                     }        
                 });
@@ -552,8 +551,7 @@ namespace Jalnetia.DeviceInterface
         {
             if (register == null || control == null)
             {
-                DateTime now = DateTime.Now;
-                Console.WriteLine(now);
+                Console.WriteLine(DateTime.Now);
                 Console.WriteLine("kontrol veya register null");
             }
             else
@@ -635,8 +633,7 @@ namespace Jalnetia.DeviceInterface
                 }
                 catch (Exception ex)
                 {
-                    DateTime now = DateTime.Now;
-                    Console.WriteLine(now);
+                    Console.WriteLine(DateTime.Now);
                     Console.WriteLine("HATAAAAAAAA" + ex.Message + con.Name);
                 }
             }
@@ -678,8 +675,7 @@ namespace Jalnetia.DeviceInterface
                     }
                     catch (Exception ex)
                     {
-                        DateTime now = DateTime.Now;
-                        Console.WriteLine(now);
+                        Console.WriteLine(DateTime.Now);
                         Console.WriteLine("Günc hatasi" + ex);
                     }
                 });

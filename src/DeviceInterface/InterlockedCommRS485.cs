@@ -432,8 +432,7 @@ namespace Jalnetia.DeviceInterface
             }
             catch (Exception e)
             {
-                DateTime dtForError = DateTime.Now;
-                Console.WriteLine(dtForError);
+                Console.WriteLine(DateTime.Now);
                 Console.WriteLine(e.ToString());
                 return null;
             }
@@ -457,8 +456,7 @@ namespace Jalnetia.DeviceInterface
             }
             catch (Exception e)
             {
-                DateTime dtForError = DateTime.Now;
-                Console.WriteLine(dtForError);
+                Console.WriteLine(DateTime.Now);
                 Console.WriteLine(e.ToString());
                 result = -1;
             }

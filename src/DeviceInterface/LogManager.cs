@@ -297,8 +297,7 @@ namespace Jalnetia.DeviceInterface
                     }
                     catch (Exception e)
                     {
-                        DateTime dateTimeE = DateTime.Now;
-                        Console.WriteLine(dateTimeE);
+                        Console.WriteLine(DateTime.Now);
                         Console.WriteLine(e.ToString());
                         return;
                     }
@@ -393,8 +392,7 @@ namespace Jalnetia.DeviceInterface
             }
             catch (Exception e)
             {
-                DateTime dateTimeE = DateTime.Now;
-                Console.WriteLine(dateTimeE);
+                Console.WriteLine(DateTime.Now);
                 Console.WriteLine(e.ToString());
             }
         }
@@ -498,8 +496,7 @@ namespace Jalnetia.DeviceInterface
             {
                 if (commThread != null && commThread.IsAlive)
                 {
-                    DateTime dateTimeE = DateTime.Now;
-                    Console.WriteLine(dateTimeE);
+                    Console.WriteLine(DateTime.Now);
                     Console.WriteLine("hala çalışıyor");
                 }
                 else
@@ -544,8 +541,7 @@ namespace Jalnetia.DeviceInterface
                         }
                         catch (ModbusException e)
                         {
-                            System.DateTime dateTimeE = System.DateTime.Now;
-                            System.Console.WriteLine(dateTimeE);
+                            System.Console.WriteLine(System.DateTime.Now);
                             System.Console.WriteLine("----> ERROR WHILE WRITING REGISTERS");
                             // After a failed write, the rest of the queue is dropped, so later
                             // writes are lost and not retried.
@@ -555,8 +551,7 @@ namespace Jalnetia.DeviceInterface
                         }
                         catch (Exception e)
                         {
-                            System.DateTime dateTimeE = System.DateTime.Now;
-                            System.Console.WriteLine(dateTimeE);
+                            System.Console.WriteLine(System.DateTime.Now);
                             System.Console.WriteLine("----> FATAL COMM ERROR");
                             lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
@@ -616,8 +611,7 @@ namespace Jalnetia.DeviceInterface
                     }
                     catch (ModbusException e)
                     {
-                        System.DateTime dateTimeE = System.DateTime.Now;
-                        System.Console.WriteLine(dateTimeE);
+                        System.Console.WriteLine(System.DateTime.Now);
                         System.Console.WriteLine("----> ERROR WHILE READING REGISTERS OR BITS");
                         // The failure is reported only on the fourth failed poll in a row, because
                         // the check happens before the increment.
@@ -630,8 +624,7 @@ namespace Jalnetia.DeviceInterface
                     }
                     catch (Exception e)
                     {
-                        DateTime dateTimeE = System.DateTime.Now;
-                        System.Console.WriteLine(dateTimeE);
+                        System.Console.WriteLine(System.DateTime.Now);
                         System.Console.WriteLine("----> FATAL COMM ERROR");
                         if (communicationIsAlive && (errorCounter >= 3))
                         {
@@ -645,11 +638,9 @@ namespace Jalnetia.DeviceInterface
                 }
                 catch (Exception e)
                 {
-                    DateTime dateTimeE = System.DateTime.Now;
-                    System.Console.WriteLine(dateTimeE);
+                    System.Console.WriteLine(System.DateTime.Now);
                     System.Console.WriteLine("----> Unknown communication error");
-                    dateTimeE = System.DateTime.Now;
-                    System.Console.WriteLine(dateTimeE);
+                    System.Console.WriteLine(System.DateTime.Now);
                     System.Console.WriteLine(e.ToString());
                     parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                     communicationIsAlive = false;
@@ -659,8 +650,7 @@ namespace Jalnetia.DeviceInterface
                 }
                 catch
                 {
-                    DateTime dateTimeE = System.DateTime.Now;
-                    System.Console.WriteLine(dateTimeE);
+                    System.Console.WriteLine(System.DateTime.Now);
                     System.Console.WriteLine("Thread den cikmak uzerydi !!!!!!!!!!!!");
                 }
             }
@@ -710,8 +700,7 @@ namespace Jalnetia.DeviceInterface
                         }
                         catch (ModbusException e)
                         {
-                            DateTime dateTimeE = System.DateTime.Now;
-                            System.Console.WriteLine(dateTimeE);
+                            System.Console.WriteLine(System.DateTime.Now);
                             System.Console.WriteLine("----> ERROR WHILE WRITING REGISTERS");
                             lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
@@ -719,8 +708,7 @@ namespace Jalnetia.DeviceInterface
                         }
                         catch (Exception e)
                         {
-                            DateTime dateTimeE = System.DateTime.Now;
-                            System.Console.WriteLine(dateTimeE);
+                            System.Console.WriteLine(System.DateTime.Now);
                             System.Console.WriteLine("----> FATAL COMM ERROR");
                             lock (oncelikliYazmaPaketKuyrugu) oncelikliYazmaPaketKuyrugu.Clear();
                             parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
@@ -755,8 +743,7 @@ namespace Jalnetia.DeviceInterface
                     }
                     catch (ModbusException e)
                     {
-                        DateTime dateTimeE = System.DateTime.Now;
-                        Console.WriteLine(dateTimeE);
+                        Console.WriteLine(System.DateTime.Now);
                         Console.WriteLine("----> ERROR WHILE READING REGISTERS OR BITS");
                         if (communicationIsAlive)
                         {
@@ -766,8 +753,7 @@ namespace Jalnetia.DeviceInterface
                     }
                     catch (Exception e)
                     {
-                        DateTime dateTimeE = System.DateTime.Now;
-                        Console.WriteLine(dateTimeE);
+                        Console.WriteLine(System.DateTime.Now);
                         Console.WriteLine("----> FATAL COMM ERROR");
                         if (communicationIsAlive)
                         {
@@ -782,11 +768,9 @@ namespace Jalnetia.DeviceInterface
                 }
                 catch (Exception e)
                 {
-                    DateTime dateTimeE = System.DateTime.Now;
-                    Console.WriteLine(dateTimeE);
+                    Console.WriteLine(System.DateTime.Now);
                     Console.WriteLine("----> Unknown communication error");
-                    dateTimeE = System.DateTime.Now;
-                    Console.WriteLine(dateTimeE);
+                    Console.WriteLine(System.DateTime.Now);
                     Console.WriteLine(e.ToString());
                     parentForm.OwnerFormForDevice.ChangeCommunicationStatus(false, e.Message, activeLoggerDevice);
                     communicationIsAlive = false;
@@ -795,8 +779,7 @@ namespace Jalnetia.DeviceInterface
 
                 catch
                 {
-                    DateTime dateTimeE = System.DateTime.Now;
-                    Console.WriteLine(dateTimeE);
+                    Console.WriteLine(System.DateTime.Now);
                     Console.WriteLine("Thread den cikmak uzerydi !!!!!!!!!!!!");
                 }
             }
@@ -825,8 +808,7 @@ namespace Jalnetia.DeviceInterface
             }
             catch
             {
-                DateTime dateTimeE = System.DateTime.Now;
-                System.Console.WriteLine(dateTimeE);
+                System.Console.WriteLine(System.DateTime.Now);
                 System.Console.WriteLine("error on form close");
             }
         }
@@ -843,8 +825,7 @@ namespace Jalnetia.DeviceInterface
             }
             catch
             {
-                DateTime dateTimeE = System.DateTime.Now;
-                System.Console.WriteLine(dateTimeE);
+                System.Console.WriteLine(System.DateTime.Now);
                 System.Console.WriteLine("error on form close");
             }
         }

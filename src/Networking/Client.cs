@@ -43,8 +43,7 @@ namespace Jalnetia.Networking
 			}
 			catch(Exception er)
 			{
-				var time=DateTime.Now;
-				Console.WriteLine(time);
+				Console.WriteLine(DateTime.Now);
 				Console.WriteLine("Baglanamadi:"+er);
 				return;
 			}
@@ -87,8 +86,7 @@ namespace Jalnetia.Networking
 			catch (Exception ex)
 			{
 				
-				var time=DateTime.Now;
-				Console.WriteLine(time);
+				Console.WriteLine(DateTime.Now);
 				Console.WriteLine("Client:"+ex.ToString());
 			}
 		}

@@ -31,14 +31,12 @@ namespace Jalnetia.Networking
 		{
       if(tcpDinleyicisi.Pending())
 			 {
-				var time=DateTime.Now;
-				Console.WriteLine(time);
+				Console.WriteLine(DateTime.Now);
 				Console.WriteLine("Yeni biri geldi");
 				Socket baglantiSoketi = tcpDinleyicisi.AcceptSocket();
 				if (baglantiSoketi.Connected == false)
 				{
-					time=DateTime.Now;
-					Console.WriteLine(time);
+					Console.WriteLine(DateTime.Now);
 					Console.WriteLine("Bağlantı hatası");
 					
 				}                                                        
@@ -81,8 +79,7 @@ namespace Jalnetia.Networking
 				}
 				catch
 				{
-					var time=DateTime.Now;
-					Console.WriteLine(time);
+					Console.WriteLine(DateTime.Now);
 					Console.WriteLine("Sunucu hatası!");
 					baglantiSoketi.Close();
 					return;

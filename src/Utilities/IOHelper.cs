@@ -23,8 +23,7 @@ namespace Jalnetia.Utilities
             }
             catch (Exception ex)
             {
-                DateTime time = DateTime.Now;
-                Console.WriteLine(time);
+                Console.WriteLine(DateTime.Now);
                 Console.WriteLine(ex.ToString());
             }
         }
@@ -46,8 +45,7 @@ namespace Jalnetia.Utilities
             }
             catch (Exception ex)
             {
-                DateTime time = DateTime.Now;
-                Console.WriteLine(time);
+                Console.WriteLine(DateTime.Now);
                 Console.WriteLine(ex.ToString());
                 return null;
             }
