@@ -62,7 +62,6 @@ namespace Jalnetia.Networking
 
 				try {
 					string Oku = AkimOkuyucu.ReadString();
-					int length = Oku.Length;
 					var onlineData = jalnetiaFace.GetOnlineData();
 					
 					if(onlineData != null && onlineData.Length != 0)
