@@ -240,8 +240,6 @@ namespace Jalnetia.DeviceInterface
             // 0, runComm shows the dialog again on the next pass.
             int connectState = 0;
 
-            string[] commPorts = SerialPort.GetPortNames();
-
             // Loaded first so the dialog opens with the last saved values.
             loadLastCommSettings();
             
@@ -367,9 +365,6 @@ namespace Jalnetia.DeviceInterface
         /// </summary>
         void searchForSlaves()
         {
-            int chipID = 0;
-            bool serialNumber = true;
-
             // Addresses are probed in list order, with a 50 ms pause before each probe. Ten
             // addresses therefore take at least 500 ms plus reply time. deviceList is appended to
             // here, never cleared.
@@ -387,7 +382,6 @@ namespace Jalnetia.DeviceInterface
                 if (dev == null)
                     continue;
 
-                chipID = 0;
                 newDeviceStructure = new DeviceStructure();
                 newDeviceStructure.Available = true;
                 newDeviceStructure.ChipId = 0;

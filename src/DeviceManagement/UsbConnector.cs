@@ -136,9 +136,6 @@ namespace Jalnetia.DeviceManagement
 
                     Console.WriteLine(i + ": " + ftEeData.SerialNumber + " : " + ftEeData.Manufacturer);
 
-                    //create new logger device
-                    LoggerDevice lgD = new LoggerDevice();
-
                     //assign its structure
                     DeviceStructure lgrStructure = new DeviceStructure();
 
